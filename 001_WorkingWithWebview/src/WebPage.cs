@@ -1,0 +1,89 @@
+using System;
+using Xamarin.Forms;
+
+namespace WorkingWithWebview
+{
+    public class WebPage : ContentPage
+    {
+
+        private WebView browser;
+        private string CurrentURL;
+        private long lastPress;
+
+
+        public WebPage()
+        {
+            browser = new WebView();
+            browser.Source = "https://portal.example/Mobile/DefaultMobileApp.aspx";
+            Content = browser;
+            browser.Navigating += OnNavigating;
+        }
+
+        private void OnNavigating(object sender, WebNavigatingEventArgs e)
+        {
+            // Recorded before any cancel, so it holds the last requested URL, not necessarily the
+            // page shown.
+            CurrentURL = e.Url;
+            if (e.Url.StartsWith("mailto:")  
+                    || e.Url.StartsWith("tel:"))
+                {
+                    Device.OpenUri(new Uri(e.Url));
+                    // Only mailto and tel links are cancelled; the other external opens still load
+                    // in the WebView.
+                    e.Cancel = true;
+            }
+            else if (e.Url.Contains("ViewDivDocuments"))
+            {
+                Device.OpenUri(new Uri(e.Url));
+            }
+            else if (e.Url.Contains("WZZ=1"))
+            {
+                Device.OpenUri(new Uri(e.Url));
+            }
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            if (browser.CanGoBack)
+            {
+                if(CurrentURL != "https://portal.example/Mobile/HomeMobile.aspx")
+                {
+                    browser.GoBack();
+                    return true;
+
+                }
+                else
+                {
+                    // Ticks are 100-nanosecond units, so dividing by 10000 gives milliseconds.
+                    long nowTicks = DateTime.UtcNow.Ticks / 10000;
+                    long deltaTicks = nowTicks - lastPress;
+                    // A press more than three seconds after the previous one only records the time
+                    // and stays; with lastPress starting at zero, the first press always lands
+                    // here.
+                    if(deltaTicks > 3000)
+                    {
+                        lastPress = nowTicks;
+                        return true;
+                    }
+                    else
+                    {
+
+                        // Returning false leaves back handling to the platform.
+                        return false;
+                    }
+
+                }
+                
+                   
+            }
+            else
+            { 
+                return true;
+            }
+
+        }
+
+
+    }
+
+}
