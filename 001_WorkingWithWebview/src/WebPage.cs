@@ -21,24 +21,25 @@ namespace WorkingWithWebview
 
         private void OnNavigating(object sender, WebNavigatingEventArgs e)
         {
-            // Recorded before any cancel, so it holds the last requested URL, not necessarily the
-            // page shown.
-            CurrentURL = e.Url;
             if (e.Url.StartsWith("mailto:")  
                     || e.Url.StartsWith("tel:"))
                 {
                     Device.OpenUri(new Uri(e.Url));
-                    // Only mailto and tel links are cancelled; the other external opens still load
-                    // in the WebView.
                     e.Cancel = true;
             }
             else if (e.Url.Contains("ViewDivDocuments"))
             {
                 Device.OpenUri(new Uri(e.Url));
+                e.Cancel = true;
             }
             else if (e.Url.Contains("WZZ=1"))
             {
                 Device.OpenUri(new Uri(e.Url));
+                e.Cancel = true;
+            }
+            else
+            {
+                CurrentURL = e.Url;
             }
         }
 
