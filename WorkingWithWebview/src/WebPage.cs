@@ -55,15 +55,14 @@ namespace WorkingWithWebview
                 }
                 else
                 {
-                    // Ticks are 100-nanosecond units, so dividing by 10000 gives milliseconds.
-                    long nowTicks = DateTime.UtcNow.Ticks / 10000;
-                    long deltaTicks = nowTicks - lastPress;
+                    long nowMilliseconds = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
+                    long deltaMilliseconds = nowMilliseconds - lastPress;
                     // A press more than three seconds after the previous one only records the time
                     // and stays; with lastPress starting at zero, the first press always lands
                     // here.
-                    if(deltaTicks > 3000)
+                    if(deltaMilliseconds > 3000)
                     {
-                        lastPress = nowTicks;
+                        lastPress = nowMilliseconds;
                         return true;
                     }
                     else
