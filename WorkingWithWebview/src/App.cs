@@ -7,11 +7,10 @@ namespace WorkingWithWebview
         public App()
         {
             // The WebPage is the app's only page.
-            var webPage = new WebPage()
+            MainPage = new WebPage()
             {
                 Title = "ixnoZa"
             };
-            MainPage = webPage;
         }
 
     }
